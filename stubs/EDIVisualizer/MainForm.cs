@@ -46,7 +46,7 @@ namespace EDIVisualizer
             }
         }
 
-        public IPlugin CurrentPlugin => tabs.SelectedTab?.Controls[0] as IPlugin;
+        private IPlugin CurrentPlugin => tabs.SelectedTab?.Controls[0] as IPlugin;
 
         /// <summary>
         /// Hands a file to the current plug-in, as File > Open does once a file is chosen.
