@@ -48,7 +48,7 @@ namespace Tests
             Assert.All(grid.Columns.Cast<DataGridViewColumn>(), c => Assert.Equal(DataGridViewAutoSizeColumnMode.DisplayedCells, c.AutoSizeMode));
 
             Period("1 MONTH");
-            Ui.KeyUp(Ui.Find<TextBox>(plugin, "txtFilters"), Keys.Enter);
+            Ui.Click(plugin, "btnLoad");
             Assert.Equal(new[] { "ORDERS", "INVOIC", "DESADV" }, Column("MSGTYPE"));
         }
 
@@ -90,7 +90,7 @@ namespace Tests
             Assert.Equal("ACME", Clipboard.GetText());
 
             TextBox text = Ui.Find<TextBox>(plugin, "txtFilters");
-            Ui.KeyUp(text, Keys.V | Keys.Control);
+            Ui.Press(text, "^v");
             Assert.Equal("ACME", text.Text);
         }
     }

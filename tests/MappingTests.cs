@@ -84,7 +84,9 @@ namespace Tests
         {
             Panel pane = Ui.Find<Panel>(plugin, "pnWebBrowser");
             Control browser = pane.Controls[0];
-            Name.Text = "ORDERS.xsl";
+            Clipboard.SetText("ORDERS.xsl");
+            Name.Text = string.Empty;
+            Ui.Press(Name, "^v");
             Assert.Null(Ui.Message(() => Ui.Click(plugin, "btnLoad")));
             Assert.Equal("ORDERS", Name.Text);
             Assert.IsType<WebBrowser>(pane.Controls.Cast<Control>().Single());

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -36,6 +37,19 @@ namespace Tests
 
         public static void KeyUp(Control control, Keys keys) =>
             Invoke(control, "OnKeyUp", new KeyEventArgs(keys));
+
+        /// <summary>
+        /// Presses the keys on the focused control through the X server, key down then key up,
+        /// as a user's keyboard does.
+        /// </summary>
+        public static void Press(Control control, string keys)
+        {
+            using (Process focus = Process.Start("xdotool", "windowfocus --sync " + control.FindForm().Handle))
+                focus.WaitForExit();
+            control.Focus();
+            SendKeys.SendWait(keys);
+            Application.DoEvents();
+        }
 
         public static object Invoke(Control control, string method, params object[] args) =>
             control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)

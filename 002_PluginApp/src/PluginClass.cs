@@ -246,17 +246,18 @@ namespace PluginApp
 
         private void txtFilters_KeyUp(object sender, KeyEventArgs e)
         {
-            // Enter runs a full load, not a filter.
+            // Enter runs the filter, as clicking Filters does.
             if (e.KeyValue == (int)Keys.Enter)
-                btnLoad.PerformClick();
+                btnFilters.PerformClick();
 
             copyPasteTextbox(sender, e);
         }
         
         static void copyPasteTextbox(object sender, KeyEventArgs e)
         {
-            // Ctrl+V pastes explicitly from KeyUp.
-            if (e.KeyData == (Keys.V | Keys.Control))
+            // The box pastes Ctrl+V itself on key down while its shortcuts are enabled, so KeyUp
+            // pastes only for a box without them.
+            if (e.KeyData == (Keys.V | Keys.Control) && !(sender as TextBox).ShortcutsEnabled)
                 (sender as TextBox).Paste();
         }
     }

@@ -344,7 +344,8 @@ namespace PluginApp
 
         private static void copyPasteTextbox(object sender, KeyEventArgs e)
         {
-            if (e.KeyData == (Keys.V | Keys.Control))
+            // The box pastes Ctrl+V itself on key down while its shortcuts are enabled.
+            if (e.KeyData == (Keys.V | Keys.Control) && !(sender as TextBox).ShortcutsEnabled)
             {
                 (sender as TextBox).Paste();
             }

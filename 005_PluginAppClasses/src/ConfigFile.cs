@@ -144,11 +144,10 @@ namespace PluginApp.Classes
                 {
                     xs = new XmlSerializer(typeof(IList<Environment>));
                 }
-                StreamReader reader = new StreamReader(ConfigFilePath);
-                Environments = (List<Environment>)xs.Deserialize(reader);
-               
-               
-                reader.Close();
+                using (StreamReader reader = new StreamReader(ConfigFilePath))
+                {
+                    Environments = (List<Environment>)xs.Deserialize(reader);
+                }
             }
             catch (Exception ex)
             {
