@@ -48,7 +48,7 @@ namespace Tests
             Assert.All(grid.Columns.Cast<DataGridViewColumn>(), c => Assert.Equal(DataGridViewAutoSizeColumnMode.DisplayedCells, c.AutoSizeMode));
 
             Period("1 MONTH");
-            Ui.Click(plugin, "btnLoad");
+            Ui.KeyUp(Ui.Find<TextBox>(plugin, "txtFilters"), Keys.Enter);
             Assert.Equal(new[] { "ORDERS", "INVOIC", "DESADV" }, Column("MSGTYPE"));
         }
 

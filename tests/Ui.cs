@@ -39,7 +39,7 @@ namespace Tests
             Invoke(control, "OnKeyUp", new KeyEventArgs(keys));
 
         /// <summary>
-        /// Presses the keys on the focused control through the X server, key down then key up,
+        /// Focuses the control through the X server and presses the keys on it, key down then key up,
         /// as a user's keyboard does.
         /// </summary>
         public static void Press(Control control, string keys)

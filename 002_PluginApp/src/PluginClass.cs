@@ -246,9 +246,9 @@ namespace PluginApp
 
         private void txtFilters_KeyUp(object sender, KeyEventArgs e)
         {
-            // Enter runs the filter, as clicking Filters does.
+            // Enter runs a full load, not a filter.
             if (e.KeyValue == (int)Keys.Enter)
-                btnFilters.PerformClick();
+                btnLoad.PerformClick();
 
             copyPasteTextbox(sender, e);
         }
