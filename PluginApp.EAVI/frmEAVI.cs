@@ -38,14 +38,14 @@ namespace PluginApp
             this.pnBottom.Controls.Add(this.btnCopy);
             this.pnBottom.Controls.Add(this.btnOk);
             this.pnBottom.Dock = DockStyle.Bottom;
-            this.pnBottom.Location = new System.Drawing.Point(0, 0x1c4);
+            this.pnBottom.Location = new System.Drawing.Point(0, 452);
             this.pnBottom.Name = "pnBottom";
-            this.pnBottom.Size = new System.Drawing.Size(0x2a4, 50);
+            this.pnBottom.Size = new System.Drawing.Size(676, 50);
             this.pnBottom.TabIndex = 6;
             this.btnOk.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            this.btnOk.Location = new System.Drawing.Point(0x24d, 15);
+            this.btnOk.Location = new System.Drawing.Point(589, 15);
             this.btnOk.Name = "btnOk";
-            this.btnOk.Size = new System.Drawing.Size(75, 0x17);
+            this.btnOk.Size = new System.Drawing.Size(75, 23);
             this.btnOk.TabIndex = 0;
             this.btnOk.Text = "Ok";
             this.btnOk.UseVisualStyleBackColor = true;
@@ -54,18 +54,18 @@ namespace PluginApp
             this.pnMain.Dock = DockStyle.Fill;
             this.pnMain.Location = new System.Drawing.Point(0, 0);
             this.pnMain.Name = "pnMain";
-            this.pnMain.Size = new System.Drawing.Size(0x2a4, 0x1f6);
+            this.pnMain.Size = new System.Drawing.Size(676, 502);
             this.pnMain.TabIndex = 5;
             this.tv.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.tv.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.tv.Location = new System.Drawing.Point(3, 3);
             this.tv.Name = "tv";
-            this.tv.Size = new System.Drawing.Size(670, 0x1bb);
+            this.tv.Size = new System.Drawing.Size(670, 443);
             this.tv.TabIndex = 2;
             this.btnCopy.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            this.btnCopy.Location = new System.Drawing.Point(0x1fc, 15);
+            this.btnCopy.Location = new System.Drawing.Point(508, 15);
             this.btnCopy.Name = "btnCopy";
-            this.btnCopy.Size = new System.Drawing.Size(75, 0x17);
+            this.btnCopy.Size = new System.Drawing.Size(75, 23);
             this.btnCopy.TabIndex = 1;
             this.btnCopy.Text = "Copy";
             this.btnCopy.UseVisualStyleBackColor = true;
@@ -73,11 +73,11 @@ namespace PluginApp
             base.AcceptButton = this.btnOk;
             base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new System.Drawing.Size(0x2a4, 0x1f6);
+            base.ClientSize = new System.Drawing.Size(676, 502);
             base.Controls.Add(this.pnBottom);
             base.Controls.Add(this.pnMain);
             base.FormBorderStyle = FormBorderStyle.SizableToolWindow;
-            base.MinimumSize = new System.Drawing.Size(0x164, 0x127);
+            base.MinimumSize = new System.Drawing.Size(356, 295);
             base.Name = "frmEAVI";
             base.ShowIcon = false;
             base.ShowInTaskbar = false;
@@ -113,64 +113,63 @@ namespace PluginApp
                     this.Text = this.Text + " " + this.EAVIFile;
                     using (StreamReader reader = new StreamReader(this.EAVIFile))
                     {
-                        string str;
-                        TreeNode node = null;
-                        TreeNode node2 = null;
-                        TreeNode node3 = null;
-                        TreeNode node4 = null;
-                        TreeNode node5 = null;
-                        TreeNode node6 = null;
-                        while ((str = reader.ReadLine()) != null)
+                        string line;
+                        TreeNode messageNode = null;
+                        TreeNode articleNode = null;
+                        TreeNode palletNode = null;
+                        TreeNode parcelNode = null;
+                        TreeNode recipientNode = null;
+                        TreeNode senderNode = null;
+                        while ((line = reader.ReadLine()) != null)
                         {
                             // Record code sits at columns 3 to 5. A line shorter than 6 characters
                             // throws here, which ends the whole read through the catch below;
                             // nodes already added stay in the tree.
-                            string str2 = str.Substring(3, 3);
-                            string str3 = str2;
-                            if (str3 != null)
+                            string recordCode = line.Substring(3, 3);
+                            if (recordCode != null)
                             {
-                                if (!(str3 == "MID"))
+                                if (!(recordCode == "MID"))
                                 {
-                                    if (str3 == "ARD")
+                                    if (recordCode == "ARD")
                                     {
-                                        node2 = new TreeNode(string.Format("ARTICLE : {0}", str.Substring(7, 0x11).Trim()));
+                                        articleNode = new TreeNode(string.Format("ARTICLE : {0}", line.Substring(7, 17).Trim()));
                                         // Articles, sender and recipient hang under the latest
                                         // MID, and pallets and parcels under the latest article
                                         // and pallet. If a record comes before its parent, that
                                         // parent is still null, and the throw stops the load.
-                                        node.Nodes.Add(node2);
+                                        messageNode.Nodes.Add(articleNode);
                                     }
-                                    else if (str3 == "NCO")
+                                    else if (recordCode == "NCO")
                                     {
                                         // The pallet id is 16 characters from column 7, and the
                                         // type is the single character at column 23, so the line
                                         // needs at least 24 characters.
-                                        node3 = new TreeNode(string.Format("PALETTE : {0} (TYPE {1})", str.Substring(7, 0x10).Trim(), str.Substring(0x17, 1).Trim()));
-                                        node2.Nodes.Add(node3);
+                                        palletNode = new TreeNode(string.Format("PALETTE : {0} (TYPE {1})", line.Substring(7, 16).Trim(), line.Substring(23, 1).Trim()));
+                                        articleNode.Nodes.Add(palletNode);
                                     }
-                                    else if (str3 == "PCD")
+                                    else if (recordCode == "PCD")
                                     {
-                                        node4 = new TreeNode(string.Format("COLIS : {0}", str.Substring(7, 0x11).Trim()));
-                                        node3.Nodes.Add(node4);
+                                        parcelNode = new TreeNode(string.Format("COLIS : {0}", line.Substring(7, 17).Trim()));
+                                        palletNode.Nodes.Add(parcelNode);
                                     }
-                                    else if (str3 == "CDT")
+                                    else if (recordCode == "CDT")
                                     {
                                         // The name is 20 characters from column 7, and the
-                                        // bracketed part is 35 characters from column 27 (0x1b),
+                                        // bracketed part is 35 characters from column 27,
                                         // so the line needs at least 62 characters.
-                                        node6 = new TreeNode(string.Format("EXPEDITEUR : {0} ({1})", str.Substring(7, 20).Trim(), str.Substring(0x1b, 0x23).Trim()));
-                                        node.Nodes.Add(node6);
+                                        senderNode = new TreeNode(string.Format("EXPEDITEUR : {0} ({1})", line.Substring(7, 20).Trim(), line.Substring(27, 35).Trim()));
+                                        messageNode.Nodes.Add(senderNode);
                                     }
-                                    else if (str3 == "CSG")
+                                    else if (recordCode == "CSG")
                                     {
-                                        node5 = new TreeNode(string.Format("DESTINATAIRE : {0} ({1})", str.Substring(7, 20).Trim(), str.Substring(0x1b, 0x23).Trim()));
-                                        node.Nodes.Add(node5);
+                                        recipientNode = new TreeNode(string.Format("DESTINATAIRE : {0} ({1})", line.Substring(7, 20).Trim(), line.Substring(27, 35).Trim()));
+                                        messageNode.Nodes.Add(recipientNode);
                                     }
                                 }
                                 else
                                 {
-                                    node = new TreeNode(string.Format("MESSAGE : {0}", str.Substring(7, 0x11).Trim()));
-                                    this.tv.Nodes.Add(node);
+                                    messageNode = new TreeNode(string.Format("MESSAGE : {0}", line.Substring(7, 17).Trim()));
+                                    this.tv.Nodes.Add(messageNode);
                                 }
                             }
                         }
@@ -180,7 +179,7 @@ namespace PluginApp
             catch (Exception exception)
             {
                 // The inner exception's message is shown when there is one, else the outer one.
-                MessageBox.Show(string.Format("{0}", (exception.InnerException != null ? exception.InnerException : exception).Message), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show((exception.InnerException != null ? exception.InnerException : exception).Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
@@ -201,7 +200,7 @@ namespace PluginApp
                 foreach (TreeNode node in this.tv.Nodes)
                 {
                     this.sb.AppendLine(node.Text);
-                    this.RecursiveTreeviewCount(node);
+                    this.AppendChildTexts(node);
                 }
                 try
                 {
@@ -214,7 +213,7 @@ namespace PluginApp
             }
             catch (Exception exception)
             {
-                MessageBox.Show(string.Format("{0}", exception.Message), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(exception.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
@@ -238,12 +237,12 @@ namespace PluginApp
         /// Appends each descendant's text depth-first, parent before children, into sb, which the
         /// caller must set first.
         /// </summary>
-        private void RecursiveTreeviewCount(TreeNode treeNode)
+        private void AppendChildTexts(TreeNode treeNode)
         {
             foreach (TreeNode node in treeNode.Nodes)
             {
                 this.sb.AppendLine(node.Text);
-                this.RecursiveTreeviewCount(node);
+                this.AppendChildTexts(node);
             }
         }
     }
