@@ -56,7 +56,7 @@ namespace PluginApp
         public bool Search(string searchString) => true;
         #endregion
 
-        #region Window"s event
+        #region Window's event
         private void btnLoad_Click(object sender, EventArgs e)
         {
             // The control is disabled and layout suspended while the query runs. The finally block
@@ -74,16 +74,16 @@ namespace PluginApp
                 // is appended before ORDER BY, so ORDER BY always comes last.
                 QueryExecute(rootQuery, "WHERE");
                 
-                IList sortable = new ArrayList();
+                ArrayList sortable = new ArrayList();
 
                 foreach (DataColumn col in ds.Tables[0].Columns)
                     sortable.Add(col.ColumnName);
 
-                (sortable as ArrayList).Sort();
+                sortable.Sort();
 
                 cbFilters.Items.Clear();
 
-                foreach (string item in sortable as ArrayList)
+                foreach (string item in sortable)
                     cbFilters.Items.Add(item);
 
                 // This throws if the table has no columns; the catch below then reports the error.
@@ -153,7 +153,7 @@ namespace PluginApp
                       DataGridViewAutoSizeColumnMode.DisplayedCells;
             
             lblInfos.Text =
-              $"{ds.Tables[0].Rows.Count.ToString()} rows";
+              $"{ds.Tables[0].Rows.Count} rows";
         }
 
         private void btnFilters_Click(object sender, EventArgs e)
@@ -222,13 +222,13 @@ namespace PluginApp
 
         private void copyToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            object tmp = dgSettings.CurrentCell?.Value;
+            object value = dgSettings.CurrentCell?.Value;
 
-            if (tmp != null)
+            if (value != null)
             {
                 // Whitespace-only or empty values are not copied. Clipboard failures, such as the
                 // clipboard being held by another process, are swallowed.
-                var content = tmp.ToString().Trim();
+                var content = value.ToString().Trim();
 
                 if (content != string.Empty)
                 {
