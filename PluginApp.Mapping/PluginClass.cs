@@ -70,7 +70,6 @@ namespace PluginApp
 
             dtMappings = new DataTable();
             dtMappings.TableName = "Mappings";
-            DataColumn nom = new DataColumn("Nom");
             dtMappings.Columns.Add("Nom", typeof(string));
 
             ResumeLayout();
@@ -86,13 +85,13 @@ namespace PluginApp
             
             // Only rows already in dtMappings at load time are offered for completion; later calls
             // to getFiles do not refresh this list.
-            AutoCompleteStringCollection source = new AutoCompleteStringCollection();
+            AutoCompleteStringCollection mappingNames = new AutoCompleteStringCollection();
             foreach (DataRow dr in dtMappings.Rows )
             {
-                source.Add(dr[0].ToString());
+                mappingNames.Add(dr[0].ToString());
             }
 
-            tbMapping.AutoCompleteCustomSource = source;
+            tbMapping.AutoCompleteCustomSource = mappingNames;
         }
 
         #region IPlugin Membres
@@ -109,7 +108,7 @@ namespace PluginApp
 
         public string Extension
         {
-            get { return "xsl".ToLower(); }
+            get { return "xsl"; }
         }
 
         public string ExtensionFilter
@@ -202,7 +201,7 @@ namespace PluginApp
         private void tbMapping_KeyUp(object sender, KeyEventArgs e)
         {
             // Enter loads the typed mapping, through the same path as clicking Load.
-            if (e.KeyValue == 13)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 btnLoad.PerformClick();
             }
