@@ -61,24 +61,18 @@ namespace PluginApp.Classes
             }
             else
             {
-                XmlDocument xmlDocument = new XmlDocument();
-       
-
                 Environments = new List<Environment>();
 
                 Environment environment;  
-                string[] param;
                 foreach (string item in Settings.Default.DEFAULT_ENVIRONMENT)
                 {
-                    // Each default entry has the form "file;version", for example " a.xml ; 2 "
-                    // giving "a.xml" and "2". Fields after the second are ignored. An entry with
-                    // no ';' throws here.
-                    string modifiFile = item.Split(';')[0].Trim();
-                    string fileVersion = item.Split(';')[1].Trim();
-                    
-                    param = new string[]{modifiFile, fileVersion};
+                    // Each default entry has the form "name;folder", for example
+                    // "HUTCDVL;\\HUTCDVL\savmsg" giving "HUTCDVL" and "\\HUTCDVL\savmsg". Fields
+                    // after the second are ignored. An entry with no ';' throws here.
+                    string environmentName = item.Split(';')[0].Trim();
+                    string environmentFolder = item.Split(';')[1].Trim();
 
-                    environment = new Environment(param[0], param[1]);
+                    environment = new Environment(environmentName, environmentFolder);
                     Environments.Add(environment);
                 }
                 // Saving on first run means later instances load the file instead of rebuilding
@@ -126,7 +120,7 @@ namespace PluginApp.Classes
                 }
                 else
                 {
-                    EventLog.WriteEntry(sourceLog, ex.Message.ToString(), EventLogEntryType.Error);
+                    EventLog.WriteEntry(sourceLog, ex.Message, EventLogEntryType.Error);
                 }
                 // The exception is rethrown after logging, so a bad or unreadable file also makes
                 // the constructor fail.
@@ -162,7 +156,7 @@ namespace PluginApp.Classes
                 }
                 else
                 {
-                    EventLog.WriteEntry(sourceLog, ex.Message.ToString(), EventLogEntryType.Error);
+                    EventLog.WriteEntry(sourceLog, ex.Message, EventLogEntryType.Error);
                 }
                 throw;
             }
